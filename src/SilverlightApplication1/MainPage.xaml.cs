@@ -1,0 +1,32 @@
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace SilverlightApplication1
+{
+    public partial class MainPage : UserControl
+    {
+        public MainPage()
+        {
+            InitializeComponent();
+            treeView1.ItemsSource = dataSource;
+            Log.ItemsSource = selectedItem;
+        }
+
+        DataSource dataSource = new DataSource();
+        ObservableCollection<DataItem> selectedItem = new ObservableCollection<DataItem>();
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            selectedItem.Add(treeView1.SelectedItem as DataItem);
+        }
+
+        private void Button_Click_1(object sender, RoutedEventArgs e)
+        {
+            if (Log.SelectedItem == null)
+                return;
+            DataItem dataItem = Log.SelectedItem as DataItem;
+            treeView1.ExpandItemByPath(dataItem.FullPath, "|");
+        }
+    }
+}
