@@ -16,12 +16,12 @@ namespace SilverlightApplication1
         DataSource dataSource = new DataSource();
         ObservableCollection<DataItem> selectedItem = new ObservableCollection<DataItem>();
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void AddButton_Click(object sender, RoutedEventArgs e)
         {
             selectedItem.Add(treeView1.SelectedItem as DataItem);
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void ExpandButton_Click(object sender, RoutedEventArgs e)
         {
             if (Log.SelectedItem == null)
                 return;
