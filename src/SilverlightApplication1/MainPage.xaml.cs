@@ -10,15 +10,15 @@ namespace SilverlightApplication1
         {
             InitializeComponent();
             treeView1.ItemsSource = dataSource;
-            Log.ItemsSource = selectedItem;
+            Log.ItemsSource = loggedItems;
         }
 
         DataSource dataSource = new DataSource();
-        ObservableCollection<DataItem> selectedItem = new ObservableCollection<DataItem>();
+        ObservableCollection<DataItem> loggedItems = new ObservableCollection<DataItem>();
 
         private void AddButton_Click(object sender, RoutedEventArgs e)
         {
-            selectedItem.Add(treeView1.SelectedItem as DataItem);
+            loggedItems.Add(treeView1.SelectedItem as DataItem);
         }
 
         private void ExpandButton_Click(object sender, RoutedEventArgs e)
